@@ -10,9 +10,9 @@ namespace RENLAVO.ModbusProtocol
     {
         private byte mbAddress;
 
-        public MBConnectionParams(byte adddress)
+        public MBConnectionParams(byte address)
         {
-            mbAddress = adddress;
+            mbAddress = address;
         }
 
         public override bool Equals(object obj)
