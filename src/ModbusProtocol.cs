@@ -7,16 +7,16 @@ namespace RENLAVO.ModbusProtocol
     /// <summary> The Modbus protocol that the host loads </summary>
     public class ModbusProtocol
     {
-        private Dictionary<string, SimpleRequestFoMB> requests = new();
+        private Dictionary<string, SimpleRequestForMB> requests = new();
         private Dictionary<MBConnectionParams, string> connectionIds = new();
 
         public ModbusProtocol(IKernel kernel)
         {
-            SimpleRequestFoMB abortRequest = new AbortRequest(kernel, this);
+            SimpleRequestForMB abortRequest = new AbortRequest(kernel, this);
             requests[abortRequest.RequestId] = abortRequest;
         }
 
-        public SimpleRequestFoMB GetRequest(string requestId)
+        public SimpleRequestForMB GetRequest(string requestId)
         {
             return requests[requestId];
         }

@@ -12,7 +12,7 @@ namespace RENLAVO.ModbusProtocol.Requests
     /// </code>
     /// </remarks>
     /// For internal use only.
-    internal class AbortRequest : SimpleRequestFoMB
+    internal class AbortRequest : SimpleRequestForMB
     {
         private const string REQUEST_ID = "AbortRequest";
 

@@ -3,11 +3,11 @@ using RENLAVO.ArchitectureLayer.Architecture;
 namespace RENLAVO.ModbusProtocol.Requests
 {
     /// <summary> Base of the Modbus requests </summary>
-    public abstract class SimpleRequestFoMB
+    public abstract class SimpleRequestForMB
     {
         protected ModbusProtocol mbProtocol;
 
-        protected SimpleRequestFoMB(string requestId, IKernel kernel, ModbusProtocol protocolOwner)
+        protected SimpleRequestForMB(string requestId, IKernel kernel, ModbusProtocol protocolOwner)
         {
             RequestId = requestId;
             mbProtocol = protocolOwner;
